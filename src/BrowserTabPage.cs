@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using CefGlue.Windows.Forms;
 using CefGlue.WebBrowser;
@@ -325,11 +327,49 @@ namespace KiteDotNet
         /// </summary>
         public void ShowPrintPreviewDialog()
         {
+            using (var dialog = new PrintPreviewDialog())
+            {
+                dialog.Document = this.GetPrintDocument();
+                dialog.ShowDialog();
+            }
         }
 
         public void ShowPageSetupDialog()
         {
+            using (var dialog = new PageSetupDialog())
+            {
+                dialog.Document = this.GetPrintDocument();
+                dialog.ShowDialog();
+            }
         }
+
+        /// <summary>
+        /// The tab's document for the preview: the page's text laid out on as many pages as it
+        /// needs, on the paper settings that the page setup dialog edits.
+        /// </summary>
+        private PrintDocument GetPrintDocument()
+        {
+            if (this.printDocument == null)
+            {
+                String rest = null;
+                this.printDocument = new PrintDocument();
+                this.printDocument.BeginPrint += delegate
+                {
+                    rest = this.GetBrowserCore().GetMainFrame().GetText();
+                };
+                this.printDocument.PrintPage += delegate(Object sender, PrintPageEventArgs e)
+                {
+                    int chars, lines;
+                    e.Graphics.MeasureString(rest, this.browser.Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out chars, out lines);
+                    e.Graphics.DrawString(rest.Substring(0, chars), this.browser.Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
+                    rest = rest.Substring(chars);
+                    e.HasMorePages = rest.Length > 0;
+                };
+            }
+            return this.printDocument;
+        }
+
+        private PrintDocument printDocument;
 
         public IEnumerable<String> GetFrameNames()
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Xilium.CefGlue.WindowsForms;
 
 namespace KiteDotNet
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using KiteDotNet.Configuration;
-using Xilium.CefGlue.WindowsForms;
 
 namespace KiteDotNet
 {
