@@ -65,12 +65,12 @@ namespace KiteDotNet
 			return new TabPageControlCollection(this);
 		}
 
-		private void RestoreSelection(TabPage page)
+		private void RestoreSelection(int index)
 		{
 			this.restoringSelection = true;
 			try
 			{
-				this.SelectedTab = page;
+				this.SelectedIndex = index;
 			}
 			finally
 			{
@@ -98,16 +98,20 @@ namespace KiteDotNet
 				base.SetChildIndex(child, newIndex);
 				if (selected != null && this.owner.SelectedTab != selected)
 				{
-					this.owner.RestoreSelection(selected);
+					this.owner.RestoreSelection(this.owner.TabPages.IndexOf(selected));
 				}
 			}
 
 			public override void Remove(Control value)
 			{
-				bool removesSelected = value == this.owner.SelectedTab;
+				// Closing the window has already removed every page when the last tab closes.
+				bool removesSelected = this.owner.TabCount > 0 && value == this.owner.SelectedTab;
 				base.Remove(value);
 				if (removesSelected && this.owner.TabCount > 0)
 				{
+					// Mono leaves the next page counted as selected but hidden. Selecting the first
+					// page from no selection shows it and raises SelectedIndexChanged.
+					this.owner.RestoreSelection(-1);
 					this.owner.SelectedIndex = 0;
 				}
 			}

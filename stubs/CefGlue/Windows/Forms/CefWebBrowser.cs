@@ -1,7 +1,6 @@
 // Stand-in for the CefGlue browser control (Chromium Embedded Framework). It fetches each page
-// with the framework's WebClient on a background thread, raises the control's events on that
-// thread, and shows the page's text, tags left out, in a read-only text box. It runs no scripts
-// and loads no images.
+// with the framework's WebClient on a background thread, and shows the page's text, tags left
+// out, in a read-only text box. It runs no scripts and loads no images.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -125,7 +124,8 @@ namespace CefGlue.Windows.Forms
         {
             try
             {
-                this.Raise(id, this.Navigating, new CefNavigatingEventArgs());
+                if (!this.IsDisposed)
+                    this.Navigating?.Invoke(this, new CefNavigatingEventArgs());
 
                 string html = "", text;
                 try
@@ -138,38 +138,9 @@ namespace CefGlue.Windows.Forms
                     text = ex.Message;
                 }
 
-                bool couldGoBack = false, couldGoForward = false;
-                this.Invoke(new MethodInvoker(delegate
-                {
-                    if (id != this.load)
-                        return;
-                    couldGoBack = this.CanGoBack;
-                    couldGoForward = this.CanGoForward;
-                    if (target < 0)
-                    {
-                        this.history.RemoveRange(this.index + 1, this.history.Count - this.index - 1);
-                        this.history.Add(url);
-                        target = this.history.Count - 1;
-                    }
-                    this.index = target;
-                    this.Title = WebUtility.HtmlDecode(Regex.Match(html, "<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline).Groups[1].Value).Trim();
-                    this.Address = url;
-                    this.browser.GetMainFrame().Source = html;
-                    this.browser.GetMainFrame().Text = text;
-                    this.view.Text = text;
-                    // Mono's TextBox shrinks to one line when its handle is created; laying out
-                    // again fills the control.
-                    this.PerformLayout();
-                }));
-
-                this.Raise(id, this.TitleChanged, EventArgs.Empty);
-                this.Raise(id, this.AddressChanged, EventArgs.Empty);
-                this.Raise(id, this.Navigated, new CefNavigatedEventArgs());
-                this.Raise(id, this.DocumentCompleted, new CefDocumentCompletedEventArgs());
-                if (couldGoBack != this.CanGoBack)
-                    this.Raise(id, this.CanGoBackChanged, EventArgs.Empty);
-                if (couldGoForward != this.CanGoForward)
-                    this.Raise(id, this.CanGoForwardChanged, EventArgs.Empty);
+                // The page's other events are raised together on the UI thread, so that nothing
+                // runs between the title and the address of a page.
+                this.Invoke(new MethodInvoker(() => this.Complete(url, target, id, html, text)));
             }
             catch (Exception) when (this.IsDisposed || id != this.load)
             {
@@ -177,16 +148,36 @@ namespace CefGlue.Windows.Forms
             }
         }
 
-        private void Raise<T>(int id, EventHandler<T> handler, T e) where T : EventArgs
+        private void Complete(string url, int target, int id, string html, string text)
         {
-            if (id == this.load && !this.IsDisposed && handler != null)
-                handler(this, e);
-        }
+            if (id != this.load || this.IsDisposed)
+                return;
 
-        private void Raise(int id, EventHandler handler, EventArgs e)
-        {
-            if (id == this.load && !this.IsDisposed && handler != null)
-                handler(this, e);
+            bool couldGoBack = this.CanGoBack, couldGoForward = this.CanGoForward;
+            if (target < 0)
+            {
+                this.history.RemoveRange(this.index + 1, this.history.Count - this.index - 1);
+                this.history.Add(url);
+                target = this.history.Count - 1;
+            }
+            this.index = target;
+            this.Title = WebUtility.HtmlDecode(Regex.Match(html, "<title[^>]*>(.*?)</title>", RegexOptions.IgnoreCase | RegexOptions.Singleline).Groups[1].Value).Trim();
+            this.Address = url;
+            this.browser.GetMainFrame().Source = html;
+            this.browser.GetMainFrame().Text = text;
+            this.view.Text = text;
+            // Mono's TextBox shrinks to one line when its handle is created; laying out again
+            // fills the control.
+            this.PerformLayout();
+
+            this.TitleChanged?.Invoke(this, EventArgs.Empty);
+            this.AddressChanged?.Invoke(this, EventArgs.Empty);
+            this.Navigated?.Invoke(this, new CefNavigatedEventArgs());
+            this.DocumentCompleted?.Invoke(this, new CefDocumentCompletedEventArgs());
+            if (couldGoBack != this.CanGoBack)
+                this.CanGoBackChanged?.Invoke(this, EventArgs.Empty);
+            if (couldGoForward != this.CanGoForward)
+                this.CanGoForwardChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>

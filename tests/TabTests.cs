@@ -1,0 +1,80 @@
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using KiteDotNet.Configuration;
+using Xunit;
+
+namespace KiteDotNet.Tests
+{
+    public class TabTests
+    {
+        private static void ClickCloseMark(CloseButtonTabControl tabControl)
+        {
+            Rectangle tab = tabControl.GetTabRect(tabControl.SelectedIndex);
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabControl,
+                new object[] { new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 9, tab.Top + tab.Height / 2, 0) });
+        }
+
+        private static void AssertShown(MainWindow window, TabPage page)
+        {
+            Assert.Same(page, window.tabControl.SelectedTab);
+            foreach (TabPage other in window.tabControl.TabPages)
+                Assert.Equal(other == page, other.Visible);
+        }
+
+        [Fact]
+        public void TabsOpenSwitchAndClose()
+        {
+            using (var window = UI.Open(UI.Server("tab1")))
+            {
+                var first = UI.Tab(window);
+                AssertShown(window, first);
+
+                UI.Click(window, "newtabToolStripMenuItem");
+                var second = UI.Tab(window);
+                Assert.NotSame(first, second);
+                AssertShown(window, second);
+                UI.Until(() => second.Url != null && second.Url.ToString() == Setting.Instance.HomePage);
+                UI.Until(() => window.Text == "home - Kite.NET");
+
+                window.tabControl.SelectedTab = UI.Field<TabPage>(window, "AddTabPage");
+                var third = UI.Tab(window);
+                Assert.Equal(4, window.tabControl.TabCount);
+                Assert.Equal(2, window.tabControl.SelectedIndex);
+                AssertShown(window, third);
+                UI.Until(() => third.DocumentTitle != null);
+
+                window.tabControl.SelectedTab = first;
+                AssertShown(window, first);
+                Assert.Equal("tab1 - Kite.NET", window.Text);
+                Assert.Equal(UI.Server("tab1"), UI.Field<ToolStripSpringTextBox>(window, "toolStripSpringTextBox_Address").Text);
+
+                ClickCloseMark(window.tabControl);
+                Assert.Equal(3, window.tabControl.TabCount);
+                AssertShown(window, second);
+                Assert.Equal("home - Kite.NET", window.Text);
+
+                UI.Click(window, "closetabToolStripMenuItem");
+                AssertShown(window, third);
+                UI.Click(window, "closetabToolStripMenuItem");
+                Assert.False(window.Visible);
+            }
+        }
+
+        [Fact]
+        public void CloseMarkOfTheNewTabJustOpenedByThePlusTabIsIgnored()
+        {
+            using (var window = UI.Open(UI.Server("plus")))
+            {
+                window.tabControl.SelectedTab = UI.Field<TabPage>(window, "AddTabPage");
+                ClickCloseMark(window.tabControl);
+                Assert.Equal(3, window.tabControl.TabCount);
+
+                UI.Until(() => !UI.Tab(window).IsNewTab);
+                ClickCloseMark(window.tabControl);
+                Assert.Equal(2, window.tabControl.TabCount);
+            }
+        }
+    }
+}
