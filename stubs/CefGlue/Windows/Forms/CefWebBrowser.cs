@@ -62,11 +62,13 @@ namespace CefGlue.Windows.Forms
         {
             base.OnHandleCreated(e);
             // The start URL loads once, when the first handle is created; a recreated handle
-            // (a changed window frame) keeps the page.
+            // (a changed window frame) keeps the page. The load starts once the handle is
+            // complete: until then, Mono runs another thread's Invoke on that thread.
             if (this.startUrl != null)
             {
-                this.Start(this.startUrl, -1);
+                string url = this.startUrl;
                 this.startUrl = null;
+                this.BeginInvoke(new MethodInvoker(() => this.Start(url, -1)));
             }
         }
 
