@@ -121,7 +121,11 @@ namespace KiteDotNet.Tests
 
         public static void Click(object owner, string name)
         {
-            Field<ToolStripItem>(owner, name).PerformClick();
+            object item = Field<object>(owner, name);
+            if (item is Button)
+                ((Button)item).PerformClick();
+            else
+                ((ToolStripItem)item).PerformClick();
         }
 
         /// <summary>
