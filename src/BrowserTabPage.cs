@@ -328,8 +328,9 @@ namespace KiteDotNet
         public void ShowPrintPreviewDialog()
         {
             using (var dialog = new PrintPreviewDialog())
+            using (var document = this.CreatePrintDocument())
             {
-                dialog.Document = this.GetPrintDocument();
+                dialog.Document = document;
                 dialog.ShowDialog();
             }
         }
@@ -337,39 +338,57 @@ namespace KiteDotNet
         public void ShowPageSetupDialog()
         {
             using (var dialog = new PageSetupDialog())
+            using (var document = this.CreatePrintDocument())
             {
-                dialog.Document = this.GetPrintDocument();
-                dialog.ShowDialog();
+                dialog.Document = document;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.pageSettings = document.DefaultPageSettings;
+                }
             }
         }
 
         /// <summary>
-        /// The tab's document for the preview: the page's text laid out on as many pages as it
-        /// needs, on the paper settings that the page setup dialog edits.
+        /// The page's text laid out on as many pages as it needs, on the paper settings of the
+        /// page setup dialog. Mono shows a document only in the first preview, so each preview
+        /// gets a new one.
         /// </summary>
-        private PrintDocument GetPrintDocument()
+        private PrintDocument CreatePrintDocument()
         {
-            if (this.printDocument == null)
+            String rest = null;
+            var document = new PrintDocument();
+            if (this.pageSettings != null)
             {
-                String rest = null;
-                this.printDocument = new PrintDocument();
-                this.printDocument.BeginPrint += delegate
-                {
-                    rest = this.GetBrowserCore().GetMainFrame().GetText();
-                };
-                this.printDocument.PrintPage += delegate(Object sender, PrintPageEventArgs e)
-                {
-                    int chars, lines;
-                    e.Graphics.MeasureString(rest, this.browser.Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out chars, out lines);
-                    e.Graphics.DrawString(rest.Substring(0, chars), this.browser.Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
-                    rest = rest.Substring(chars);
-                    e.HasMorePages = rest.Length > 0;
-                };
+                document.DefaultPageSettings = this.pageSettings;
             }
-            return this.printDocument;
+            document.BeginPrint += delegate
+            {
+                rest = this.GetBrowserCore().GetMainFrame().GetText();
+            };
+            document.QueryPageSettings += delegate(Object sender, QueryPageSettingsEventArgs e)
+            {
+                // Mono's preview draws every page upright, so a landscape page is given as
+                // paper turned on its side.
+                if (e.PageSettings.Landscape)
+                {
+                    PaperSize paper = e.PageSettings.PaperSize;
+                    e.PageSettings = (PageSettings)e.PageSettings.Clone();
+                    e.PageSettings.Landscape = false;
+                    e.PageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+                }
+            };
+            document.PrintPage += delegate(Object sender, PrintPageEventArgs e)
+            {
+                int chars, lines;
+                e.Graphics.MeasureString(rest, this.browser.Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out chars, out lines);
+                e.Graphics.DrawString(rest.Substring(0, chars), this.browser.Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
+                rest = rest.Substring(chars);
+                e.HasMorePages = rest.Length > 0;
+            };
+            return document;
         }
 
-        private PrintDocument printDocument;
+        private PageSettings pageSettings;
 
         public IEnumerable<String> GetFrameNames()
         {

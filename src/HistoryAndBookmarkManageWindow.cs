@@ -129,16 +129,16 @@ namespace KiteDotNet
 			// columnHeader_HistoryUrl, columnHeader_BookmarkUrl
 			//
 			this.columnHeader_HistoryUrl.Text = "URL";
-			this.columnHeader_HistoryUrl.Width = 240;
+			this.columnHeader_HistoryUrl.Width = 230;
 			this.columnHeader_BookmarkUrl.Text = "URL";
-			this.columnHeader_BookmarkUrl.Width = 170;
+			this.columnHeader_BookmarkUrl.Width = 160;
 			//
 			// columnHeader_HistoryCreated, columnHeader_BookmarkCreated
 			//
 			this.columnHeader_HistoryCreated.Text = "日時";
-			this.columnHeader_HistoryCreated.Width = 120;
+			this.columnHeader_HistoryCreated.Width = 130;
 			this.columnHeader_BookmarkCreated.Text = "日時";
-			this.columnHeader_BookmarkCreated.Width = 120;
+			this.columnHeader_BookmarkCreated.Width = 130;
 			//
 			// columnHeader_BookmarkComment
 			//
