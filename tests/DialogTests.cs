@@ -22,6 +22,8 @@ namespace KiteDotNet.Tests
                     var homePage = UI.Field<TextBox>(option, "textBox_HomePage");
                     Assert.Equal(Setting.Instance.HomePage, homePage.Text);
                     Assert.Equal(Setting.Instance.DefaultEncoding, UI.Field<ComboBox>(option, "comboBox_DefaultEncoding").Text);
+                    UI.Click(option, "button_Bookmark_Default");
+                    Assert.Equal("http://www.google.co.jp/", homePage.Text);
                     UI.Click(option, "button_Bookmark_ThisPage");
                     Assert.Equal(UI.Server("options"), homePage.Text);
                     UI.Field<TabControl>(option, "tabControl").SelectedIndex = 2;
@@ -75,6 +77,10 @@ namespace KiteDotNet.Tests
                 using (var window = UI.Open(UI.Server("sjis")))
                 {
                     Assert.Contains("日本語のページ", UI.Tab(window).Controls[0].Controls[0].Text);
+                    PageServer.Instance.Page("utf8", "<html><head><title>utf8</title></head><body>文字コード</body></html>");
+                    UI.Load(window, UI.Server("utf8"));
+                    Assert.Contains("文字コード", UI.Tab(window).Controls[0].Controls[0].Text);
+                    UI.Load(window, UI.Server("sjis"));
                     UI.Click(window, "sourceToolStripMenuItem");
                     var source = Application.OpenForms.OfType<ViewSource>().Single();
                     Assert.Equal(UI.Server("sjis"), source.Text);

@@ -19,6 +19,11 @@ namespace KiteDotNet.Tests
                 Assert.Equal("無題 - Kite.NET", window.Text);
                 Assert.False(UI.Field<Label>(window, "label_Status").Visible);
 
+                UI.Enter(window, "http://127.0.0.1:1/");
+                UI.Until(() => tab.Url.ToString() == "http://127.0.0.1:1/" && tab.StatusText == null);
+                Assert.NotEmpty(tab.Controls[0].Controls[0].Text);
+                Assert.Equal("無題 - Kite.NET", window.Text);
+
                 UI.Enter(window, "kite net");
                 UI.Until(() => tab.Url.ToString() == "http://www.google.co.jp/search?q=kite+net");
                 Assert.Contains("http://www.google.co.jp/search?q=kite+net", PageServer.Instance.Requests);

@@ -67,6 +67,11 @@ namespace KiteDotNet.Tests
         {
             using (var window = UI.Open(UI.Server("plus")))
             {
+                Rectangle first = window.tabControl.GetTabRect(0);
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.tabControl,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, first.Left + 10, first.Top + first.Height / 2, 0) });
+                Assert.Equal(2, window.tabControl.TabCount);
+
                 window.tabControl.SelectedTab = UI.Field<TabPage>(window, "AddTabPage");
                 ClickCloseMark(window.tabControl);
                 Assert.Equal(3, window.tabControl.TabCount);
@@ -74,6 +79,27 @@ namespace KiteDotNet.Tests
                 UI.Until(() => !UI.Tab(window).IsNewTab);
                 ClickCloseMark(window.tabControl);
                 Assert.Equal(2, window.tabControl.TabCount);
+            }
+        }
+
+        [Fact]
+        public void ATabClosedWhileItLoadsRaisesNothingMore()
+        {
+            using (var window = UI.Open(UI.Server("loading")))
+            {
+                UI.Click(window, "newtabToolStripMenuItem");
+                var tab = UI.Tab(window);
+                UI.Until(() => tab.DocumentTitle == "home");
+                tab.Navigate(UI.Server("slowclosed"));
+                UI.Until(() => tab.StatusText != null);
+                UI.Click(window, "closetabToolStripMenuItem");
+                Assert.True(tab.IsDisposed);
+
+                UI.Until(() => PageServer.Instance.Requests.Contains("/slowclosed"));
+                System.Threading.Thread.Sleep(1600);
+                Application.DoEvents();
+                Assert.Equal(UI.Server("loading"), UI.Tab(window).Url.ToString());
+                Assert.Equal("loading - Kite.NET", window.Text);
             }
         }
     }
