@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using KiteDotNet;
-using KiteDotNet.Configuration;
 using Xunit;
 
 namespace KiteDotNet.Tests

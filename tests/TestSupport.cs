@@ -8,7 +8,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using KiteDotNet;
 using KiteDotNet.Configuration;
 using Xunit;
 
