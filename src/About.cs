@@ -31,7 +31,6 @@ namespace KiteDotNet
 			this.label_Name.Location = new System.Drawing.Point(12, 14);
 			this.label_Name.Name = "label_Name";
 			this.label_Name.TabIndex = 0;
-			this.label_Name.Text = "Kite.NET";
 			//
 			// label_Version
 			//
@@ -79,6 +78,7 @@ namespace KiteDotNet
 		{
 			this.InitializeComponent();
 
+			this.label_Name.Text = Application.ProductName;
 			this.label_Version.Text = "バージョン " + Assembly.GetExecutingAssembly().GetName().Version;
 		}
 	}

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing.Printing;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using KiteDotNet.Configuration;
@@ -128,7 +129,7 @@ namespace KiteDotNet.Tests
                     about.Close();
                 });
                 UI.Click(window, "aboutToolStripMenuItem");
-                Assert.Contains("Kite.NET", texts);
+                Assert.Contains(typeof(MainWindow).Assembly.GetCustomAttribute<AssemblyProductAttribute>().Product, texts);
                 Assert.Contains(texts, t => t.Contains(typeof(MainWindow).Assembly.GetName().Version.ToString()));
             }
         }

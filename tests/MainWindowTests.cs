@@ -11,7 +11,7 @@ namespace KiteDotNet.Tests
             PageServer.Instance.Page("start", "<html><head><title>Start page</title></head><body>Hello</body></html>");
             using (var window = UI.Open(UI.Server("start")))
             {
-                UI.Until(() => window.Text == "Start page - Kite.NET");
+                UI.Until(() => UI.Title(window) == "Start page");
                 Assert.Equal(2, window.tabControl.TabCount);
                 Assert.Equal(UI.Server("start"), UI.Tab(window).Url.ToString());
                 Assert.Equal("Start page", UI.Tab(window).ToolTipText);

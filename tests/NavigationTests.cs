@@ -16,18 +16,18 @@ namespace KiteDotNet.Tests
                 var tab = UI.Tab(window);
                 UI.Enter(window, UI.Server("untitled"));
                 UI.Until(() => tab.Url.ToString() == UI.Server("untitled") && tab.StatusText == null);
-                Assert.Equal("無題 - Kite.NET", window.Text);
+                Assert.Equal("無題", UI.Title(window));
                 Assert.False(UI.Field<Label>(window, "label_Status").Visible);
 
                 UI.Enter(window, "http://127.0.0.1:1/");
                 UI.Until(() => tab.Url.ToString() == "http://127.0.0.1:1/" && tab.StatusText == null);
                 Assert.NotEmpty(tab.Controls[0].Controls[0].Text);
-                Assert.Equal("無題 - Kite.NET", window.Text);
+                Assert.Equal("無題", UI.Title(window));
 
                 UI.Enter(window, "kite net");
                 UI.Until(() => tab.Url.ToString() == "http://www.google.co.jp/search?q=kite+net");
                 Assert.Contains("http://www.google.co.jp/search?q=kite+net", PageServer.Instance.Requests);
-                UI.Until(() => window.Text == "http://www.google.co.jp/search?q=kite+net - Kite.NET");
+                UI.Until(() => UI.Title(window) == "http://www.google.co.jp/search?q=kite+net");
             }
         }
 

@@ -35,7 +35,7 @@ namespace KiteDotNet.Tests
                 Assert.NotSame(first, second);
                 AssertShown(window, second);
                 UI.Until(() => second.Url != null && second.Url.ToString() == Setting.Instance.HomePage);
-                UI.Until(() => window.Text == "home - Kite.NET");
+                UI.Until(() => UI.Title(window) == "home");
 
                 window.tabControl.SelectedTab = UI.Field<TabPage>(window, "AddTabPage");
                 var third = UI.Tab(window);
@@ -46,13 +46,13 @@ namespace KiteDotNet.Tests
 
                 window.tabControl.SelectedTab = first;
                 AssertShown(window, first);
-                Assert.Equal("tab1 - Kite.NET", window.Text);
+                Assert.Equal("tab1", UI.Title(window));
                 Assert.Equal(UI.Server("tab1"), UI.Field<ToolStripSpringTextBox>(window, "toolStripSpringTextBox_Address").Text);
 
                 ClickCloseMark(window.tabControl);
                 Assert.Equal(3, window.tabControl.TabCount);
                 AssertShown(window, second);
-                Assert.Equal("home - Kite.NET", window.Text);
+                Assert.Equal("home", UI.Title(window));
 
                 UI.Click(window, "closetabToolStripMenuItem");
                 AssertShown(window, third);
@@ -98,7 +98,7 @@ namespace KiteDotNet.Tests
                 System.Threading.Thread.Sleep(1600);
                 Application.DoEvents();
                 Assert.Equal(UI.Server("loading"), UI.Tab(window).Url.ToString());
-                Assert.Equal("loading - Kite.NET", window.Text);
+                Assert.Equal("loading", UI.Title(window));
             }
         }
     }

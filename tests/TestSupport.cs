@@ -148,6 +148,15 @@ namespace KiteDotNet.Tests
             return window;
         }
 
+        /// <summary>
+        /// The part of the window's title before its last " - ", or null when it has none.
+        /// </summary>
+        public static string Title(MainWindow window)
+        {
+            int end = window.Text.LastIndexOf(" - ");
+            return end < 0 ? null : window.Text.Substring(0, end);
+        }
+
         public static BrowserTabPage Tab(MainWindow window)
         {
             return window.tabControl.SelectedTab as BrowserTabPage;
