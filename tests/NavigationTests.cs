@@ -24,10 +24,10 @@ namespace KiteDotNet.Tests
                 Assert.NotEmpty(tab.Controls[0].Controls[0].Text);
                 Assert.Equal("無題", UI.Title(window));
 
-                UI.Enter(window, "kite net");
-                UI.Until(() => tab.Url.ToString() == "http://www.google.co.jp/search?q=kite+net");
-                Assert.Contains("http://www.google.co.jp/search?q=kite+net", PageServer.Instance.Requests);
-                UI.Until(() => UI.Title(window) == "http://www.google.co.jp/search?q=kite+net");
+                UI.Enter(window, "tabbed browser");
+                UI.Until(() => tab.Url.ToString() == "http://www.google.co.jp/search?q=tabbed+browser");
+                Assert.Contains("http://www.google.co.jp/search?q=tabbed+browser", PageServer.Instance.Requests);
+                UI.Until(() => UI.Title(window) == "http://www.google.co.jp/search?q=tabbed+browser");
             }
         }
 
