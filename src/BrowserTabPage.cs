@@ -34,8 +34,7 @@ namespace KiteDotNet
             browserSettings.StandardFontFamily = Configuration.Setting.Instance.StandardFontFamily;
             browserSettings.SerifFontFamily = Configuration.Setting.Instance.SerifFontFamily;
             browserSettings.SansSerifFontFamily = Configuration.Setting.Instance.SansSerifFontFamily;
-            // The monospace setting is assigned to the cursive family here.
-            browserSettings.CursiveFontFamily = Configuration.Setting.Instance.MonospaceFontFamily;
+            browserSettings.FixedFontFamily = Configuration.Setting.Instance.MonospaceFontFamily;
 
             browserSettings.DefaultFontSize = Configuration.Setting.Instance.DefaultFontSize;
             browserSettings.MinimumFontSize = Configuration.Setting.Instance.MinimumFontSize;

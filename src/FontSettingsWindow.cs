@@ -272,7 +272,8 @@ namespace KiteDotNet
 
 			// Items must be filled before the Text assignments below, because a DropDownList box
 			// can only select a name already in its list.
-			foreach(System.Drawing.FontFamily f in new System.Drawing.Text.InstalledFontCollection().Families) {
+			using (var fonts = new System.Drawing.Text.InstalledFontCollection())
+			foreach(System.Drawing.FontFamily f in fonts.Families) {
 
 
 				this.comboBox_Standard.Items.Add(f.Name);

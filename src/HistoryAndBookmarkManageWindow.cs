@@ -296,17 +296,18 @@ namespace KiteDotNet
 				return;
 			}
 			var record = (HistoryItem)this.listView_Bookmark.SelectedItems[0].Tag;
-			var window = new EditBookmarkWindow(record.Title, record.Url, record.Comment);
-
-			if (window.ShowDialog(this) == DialogResult.OK)
+			using (var window = new EditBookmarkWindow(record.Title, record.Url, record.Comment))
 			{
-				var edited = new HistoryItem();
-				edited.Title = window.textBox_Title.Text;
-				edited.Url = window.textBox_Url.Text;
-				edited.Comment = window.textBox_Comment.Text;
-				edited.Created = record.Created;
+				if (window.ShowDialog(this) == DialogResult.OK)
+				{
+					var edited = new HistoryItem();
+					edited.Title = window.textBox_Title.Text;
+					edited.Url = window.textBox_Url.Text;
+					edited.Comment = window.textBox_Comment.Text;
+					edited.Created = record.Created;
 
-				BookmarkStorage.Instance[BookmarkStorage.Instance.IndexOf(record)] = edited;
+					BookmarkStorage.Instance[BookmarkStorage.Instance.IndexOf(record)] = edited;
+				}
 			}
 		}
 

@@ -175,7 +175,7 @@ namespace KiteDotNet
 			// newwindowToolStripMenuItem
 			// 
 			this.newwindowToolStripMenuItem.Name = "newwindowToolStripMenuItem";
-			this.newwindowToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.W)));
+			this.newwindowToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N)));
 			this.newwindowToolStripMenuItem.Size = new System.Drawing.Size(245, 22);
 			this.newwindowToolStripMenuItem.Text = "新しいウインドウ(&W)";
 			this.newwindowToolStripMenuItem.Click += new System.EventHandler(this.newwindowToolStripMenuItem_Click);

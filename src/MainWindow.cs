@@ -325,9 +325,14 @@ namespace KiteDotNet
 				{
 					// The tab handlers only update the toolbar, title and status for the selected
 					// tab. Replaying them here brings the UI in line with a tab whose events fired
-					// while it was in the background.
+					// while it was in the background. The address bar is set here directly, since
+					// tab_UrlChanged also writes a history entry.
 					tab_StatusTextChanged(this.tabControl.SelectedTab, EventArgs.Empty);
-					tab_UrlChanged(this.tabControl.SelectedTab, EventArgs.Empty);
+					var tab = (BrowserTabPage)this.tabControl.SelectedTab;
+					if (tab.Url != null)
+					{
+						this.toolStripSpringTextBox_Address.Text = tab.Url.ToString();
+					}
 					tab_DocumentTitleChanged(this.tabControl.SelectedTab, EventArgs.Empty);
 					tab_CanGoBackChanged(this.tabControl.SelectedTab, EventArgs.Empty);
 					tab_CanGoForwardChanged(this.tabControl.SelectedTab, EventArgs.Empty);
@@ -375,18 +380,20 @@ namespace KiteDotNet
 			var tab = this.tabControl.SelectedTab as BrowserTabPage;
 			if (tab != null)
 			{
-				var window = new EditBookmarkWindow(tab.DocumentTitle, tab.Url.ToString(), "");
-
-				if (window.ShowDialog() == DialogResult.OK)
+				// A new tab that has no address yet opens the dialog with an empty URL.
+				using (var window = new EditBookmarkWindow(tab.DocumentTitle, Convert.ToString(tab.Url), ""))
 				{
-					var record = new HistoryItem();
-					record.Title = window.textBox_Title.Text;
-					record.Url = window.textBox_Url.Text;
-					record.Comment = window.textBox_Comment.Text;
-					record.Created = DateTime.Now;
+					if (window.ShowDialog() == DialogResult.OK)
+					{
+						var record = new HistoryItem();
+						record.Title = window.textBox_Title.Text;
+						record.Url = window.textBox_Url.Text;
+						record.Comment = window.textBox_Comment.Text;
+						record.Created = DateTime.Now;
 
-					BookmarkStorage.Instance.Add(record);
+						BookmarkStorage.Instance.Add(record);
 
+					}
 				}
 			}
 		}
@@ -541,16 +548,17 @@ namespace KiteDotNet
 		private void sourceToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			var tab = this.tabControl.SelectedTab as BrowserTabPage;
-			if (tab != null)
+			// A new tab that has no address yet has no source to fetch.
+			if (tab != null && tab.Url != null)
 			{
-				var wc = new WebClient();
-
-
+				string source;
 				// The source is fetched again with a separate WebClient request and decoded with
 				// the DefaultEncoding setting, not taken from the rendered page.
-				StreamReader sr = new StreamReader(wc.OpenRead(tab.Url), Encoding.GetEncoding(Setting.Instance.DefaultEncoding));
-				string source = sr.ReadToEnd();
-				sr.Close();
+				using (var wc = new WebClient())
+				using (StreamReader sr = new StreamReader(wc.OpenRead(tab.Url), Encoding.GetEncoding(Setting.Instance.DefaultEncoding)))
+				{
+					source = sr.ReadToEnd();
+				}
 
 				ViewSource viewSource = new ViewSource(this.toolStripSpringTextBox_Address.Text, source);
 				viewSource.Show();
@@ -586,9 +594,10 @@ namespace KiteDotNet
 
 		private void optionToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			var optionWindow = new Option();
-
-			optionWindow.ShowDialog(this);
+			using (var optionWindow = new Option())
+			{
+				optionWindow.ShowDialog(this);
+			}
 		}
 
 		private void aboutToolStripMenuItem_Click(object sender, EventArgs e)

@@ -89,10 +89,10 @@ namespace KiteDotNet
         private void button_Bookmark_ThisPage_Click(object sender, EventArgs e)
         {
             // Expects the dialog to be shown with a MainWindow as its owner. Only a BrowserTabPage
-            // supplies a URL; any other tab leaves the text box as it is.
+            // with an address supplies a URL; any other tab leaves the text box as it is.
             var window = Owner as MainWindow;
             var tabPage = window.tabControl.SelectedTab as BrowserTabPage;
-            if (tabPage != null)
+            if (tabPage != null && tabPage.Url != null)
             {
                 this.textBox_HomePage.Text = tabPage.Url.ToString();
             }
@@ -126,41 +126,43 @@ namespace KiteDotNet
 
         private void button_Font_Click(object sender, EventArgs e)
         {
-            var fontSettings = new FontSettingsWindow(
+            using (var fontSettings = new FontSettingsWindow(
                 StandardFontFamily,
                 SerifFontFamily,
                 SansSerifFontFamily,
                 MonospaceFontFamily,
                 DefaultFontSize,
-                MinimumFontSize);
-
-            // If the font dialog is cancelled, the previous values are kept.
-            if (fontSettings.ShowDialog() == DialogResult.OK)
+                MinimumFontSize))
             {
-                StandardFontFamily = fontSettings.comboBox_Standard.Text;
-                SerifFontFamily = fontSettings.comboBox_Serif.Text;
-                SansSerifFontFamily = fontSettings.comboBox_SansSerif.Text;
-                MonospaceFontFamily = fontSettings.comboBox_Monospace.Text;
-                // NumericUpDown.Value is a decimal, and the cast drops any fraction, so 12.7
-                // becomes 12.
-                DefaultFontSize = (int)fontSettings.numericUpDown_DefaultFontSize.Value;
-                MinimumFontSize = (int)fontSettings.numericUpDown_MinimumFontSize.Value;
+                // If the font dialog is cancelled, the previous values are kept.
+                if (fontSettings.ShowDialog() == DialogResult.OK)
+                {
+                    StandardFontFamily = fontSettings.comboBox_Standard.Text;
+                    SerifFontFamily = fontSettings.comboBox_Serif.Text;
+                    SansSerifFontFamily = fontSettings.comboBox_SansSerif.Text;
+                    MonospaceFontFamily = fontSettings.comboBox_Monospace.Text;
+                    // NumericUpDown.Value is a decimal, and the cast drops any fraction, so 12.7
+                    // becomes 12.
+                    DefaultFontSize = (int)fontSettings.numericUpDown_DefaultFontSize.Value;
+                    MinimumFontSize = (int)fontSettings.numericUpDown_MinimumFontSize.Value;
+                }
             }
         }
 
         private void button_JavaScriptAdvancedSettings_Click(object sender, EventArgs e)
         {
-            var advancedSettings = new JavaScriptSettingsWindow(
+            using (var advancedSettings = new JavaScriptSettingsWindow(
                 JavaScriptAccessClipboardAllowed,
                 JavaScriptOpenWindowsAllowed,
-                JavaScriptCloseWindowsAllowed);
-
-            // The sub-dialog's choices only reach the shared settings when Apply runs later.
-            if (advancedSettings.ShowDialog() == DialogResult.OK)
+                JavaScriptCloseWindowsAllowed))
             {
-                JavaScriptAccessClipboardAllowed = advancedSettings.checkBox_AccessClipboardAllowed.Checked;
-                JavaScriptOpenWindowsAllowed = advancedSettings.checkBox_OpenWindowsAllowed.Checked;
-                JavaScriptCloseWindowsAllowed = advancedSettings.checkBox_CloseWindowsAllowed.Checked;
+                // The sub-dialog's choices only reach the shared settings when Apply runs later.
+                if (advancedSettings.ShowDialog() == DialogResult.OK)
+                {
+                    JavaScriptAccessClipboardAllowed = advancedSettings.checkBox_AccessClipboardAllowed.Checked;
+                    JavaScriptOpenWindowsAllowed = advancedSettings.checkBox_OpenWindowsAllowed.Checked;
+                    JavaScriptCloseWindowsAllowed = advancedSettings.checkBox_CloseWindowsAllowed.Checked;
+                }
             }
         }
     }

@@ -15,8 +15,9 @@ namespace KiteDotNet
             using (Bitmap dummyBitmap = new Bitmap(1, 1))
             {
                 using (Graphics g = Graphics.FromImage(dummyBitmap))
+                using (Font font = new Font("MS UI Gothic", 9))
                 {
-                    Size size = TextRenderer.MeasureText(g, text, new Font("MS UI Gothic", 9));
+                    Size size = TextRenderer.MeasureText(g, text, font);
                     string t = text;
 
                     int len = size.Width;
@@ -35,7 +36,7 @@ namespace KiteDotNet
                     {            
                         // Drops one trailing character per pass until the text fits; an empty
                         // string measures zero wide and ends the loop.
-                        while (TextRenderer.MeasureText(g, t, new Font("MS UI Gothic", 9)).Width > cutpixels)
+                        while (TextRenderer.MeasureText(g, t, font).Width > cutpixels)
                         {
                             t = t.Substring(0, t.Length - 1);
                         }

@@ -20,7 +20,7 @@ namespace KiteDotNet
             // Subtracts every visible non-spring item's width and all margins; spring boxes only
             // give up their margins and then share what remains.
             foreach (ToolStripItem item in this.Owner.Items) {
-                if (!item.IsOnOverflow) {
+                if (!item.IsOnOverflow && item.Available) {
                     if (item is ToolStripSpringTextBox) {
                         springCount++;
                         width -= item.Margin.Horizontal;

@@ -27,6 +27,9 @@ namespace KiteDotNet.Tests
                     Assert.Equal("http://www.google.co.jp/", homePage.Text);
                     UI.Click(option, "button_Bookmark_ThisPage");
                     Assert.Equal(UI.Server("options"), homePage.Text);
+                    window.AddTab(UI.Server("slowoptions"));
+                    UI.Click(option, "button_Bookmark_ThisPage");
+                    Assert.Equal(UI.Server("options"), homePage.Text);
                     UI.Field<TabControl>(option, "tabControl").SelectedIndex = 2;
                     UI.Field<ComboBox>(option, "comboBox_DefaultEncoding").Text = "EUC-JP";
 
@@ -87,6 +90,11 @@ namespace KiteDotNet.Tests
                     Assert.Equal(UI.Server("sjis"), source.Text);
                     Assert.Equal("<html><head><title>sjis</title></head><body>日本語のページ</body></html>", source.Controls[0].Text);
                     source.Close();
+
+                    // A new tab that has no address yet has no source to show.
+                    window.AddTab(UI.Server("slowsource"));
+                    UI.Click(window, "sourceToolStripMenuItem");
+                    Assert.Empty(Application.OpenForms.OfType<ViewSource>());
                 }
             }
             finally

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +17,20 @@ namespace KiteDotNet.Tests
                 Assert.Equal(2, window.tabControl.TabCount);
                 Assert.Equal(UI.Server("start"), UI.Tab(window).Url.ToString());
                 Assert.Equal("Start page", UI.Tab(window).ToolTipText);
+            }
+        }
+
+        [Fact]
+        public void EachMenuShortcutBelongsToOneCommand()
+        {
+            using (var window = new MainWindow())
+            {
+                var keys = typeof(MainWindow).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Where(f => f.FieldType == typeof(ToolStripMenuItem))
+                    .Select(f => ((ToolStripMenuItem)f.GetValue(window)).ShortcutKeys)
+                    .Where(k => k != Keys.None).ToList();
+                Assert.Equal(keys.Distinct(), keys);
+                Assert.Contains(UI.Field<ToolStripMenuItem>(window, "newwindowToolStripMenuItem").ShortcutKeys, keys);
             }
         }
 

@@ -118,6 +118,17 @@ namespace KiteDotNet.Tests
                 Assert.Equal("marked", items.Last().Text);
                 items.Last().PerformClick();
                 UI.Until(() => UI.Tab(window).DocumentTitle == "marked");
+
+                // A new tab that has no address yet opens the dialog with an empty URL.
+                window.AddTab(UI.Server("slowmark"));
+                string url = null;
+                UI.OnDialog<EditBookmarkWindow>(dialog =>
+                {
+                    url = dialog.textBox_Url.Text;
+                    UI.Click(dialog, "button_Cancel");
+                });
+                Items(window, "bookmarksToolStripMenuItem").First(i => i.Name == "addbookmark").PerformClick();
+                Assert.Equal("", url);
             }
         }
 

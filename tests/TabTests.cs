@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using KiteDotNet.Configuration;
+using KiteDotNet.Storage;
 using Xunit;
 
 namespace KiteDotNet.Tests
@@ -44,10 +45,12 @@ namespace KiteDotNet.Tests
                 AssertShown(window, third);
                 UI.Until(() => third.DocumentTitle != null);
 
+                int visited = HistoryStorage.Instance.Count;
                 window.tabControl.SelectedTab = first;
                 AssertShown(window, first);
                 Assert.Equal("tab1", UI.Title(window));
                 Assert.Equal(UI.Server("tab1"), UI.Field<ToolStripSpringTextBox>(window, "toolStripSpringTextBox_Address").Text);
+                Assert.Equal(visited, HistoryStorage.Instance.Count);
 
                 ClickCloseMark(window.tabControl);
                 Assert.Equal(3, window.tabControl.TabCount);

@@ -9,7 +9,7 @@ namespace CefGlue
         public string StandardFontFamily { get; set; }
         public string SerifFontFamily { get; set; }
         public string SansSerifFontFamily { get; set; }
-        public string CursiveFontFamily { get; set; }
+        public string FixedFontFamily { get; set; }
         public int DefaultFontSize { get; set; }
         public int MinimumFontSize { get; set; }
         public string DefaultEncoding { get; set; }
