@@ -27,6 +27,7 @@ namespace KiteDotNet.Tests
                     Assert.Equal("http://www.google.co.jp/", homePage.Text);
                     UI.Click(option, "button_Bookmark_ThisPage");
                     Assert.Equal(UI.Server("options"), homePage.Text);
+                    // A new tab that has no address yet leaves the text box as it is.
                     window.AddTab(UI.Server("slowoptions"));
                     UI.Click(option, "button_Bookmark_ThisPage");
                     Assert.Equal(UI.Server("options"), homePage.Text);
