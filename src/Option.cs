@@ -14,24 +14,24 @@ namespace KiteDotNet
         {
             InitializeComponent();
 
-            this.textBox_HomePage.Text = global::KiteDotNet.Configuration.Setting.Instance.HomePage;
-            this.checkBox_MoveToNewTab.Checked = global::KiteDotNet.Configuration.Setting.Instance.MoveToNewTab;
-            this.checkBox_EnabledJavaScript.Checked = global::KiteDotNet.Configuration.Setting.Instance.EnabledJavaScript;
-            this.checkBox_EnabledImageLoad.Checked = global::KiteDotNet.Configuration.Setting.Instance.EnabledImageLoad;
+            this.textBox_HomePage.Text = Setting.Instance.HomePage;
+            this.checkBox_MoveToNewTab.Checked = Setting.Instance.MoveToNewTab;
+            this.checkBox_EnabledJavaScript.Checked = Setting.Instance.EnabledJavaScript;
+            this.checkBox_EnabledImageLoad.Checked = Setting.Instance.EnabledImageLoad;
             // The combo box is a drop-down list, so only a value matching one of its four items is
             // selected. Apply writes back whatever Text reads at that point.
-            this.comboBox_DefaultEncoding.Text = global::KiteDotNet.Configuration.Setting.Instance.DefaultEncoding;
+            this.comboBox_DefaultEncoding.Text = Setting.Instance.DefaultEncoding;
             // Font and script-permission values have no control on this form. They are held in
             // private properties so the sub-dialogs can edit them before Apply copies them out.
-            this.StandardFontFamily = global::KiteDotNet.Configuration.Setting.Instance.StandardFontFamily;
-            this.SerifFontFamily = global::KiteDotNet.Configuration.Setting.Instance.SerifFontFamily;
-            this.SansSerifFontFamily = global::KiteDotNet.Configuration.Setting.Instance.SansSerifFontFamily;
-            this.MonospaceFontFamily = global::KiteDotNet.Configuration.Setting.Instance.MonospaceFontFamily;
-            this.DefaultFontSize = global::KiteDotNet.Configuration.Setting.Instance.DefaultFontSize;
-            this.MinimumFontSize = global::KiteDotNet.Configuration.Setting.Instance.MinimumFontSize;
-            this.JavaScriptAccessClipboardAllowed = global::KiteDotNet.Configuration.Setting.Instance.JavaScriptAccessClipboardAllowed;
-            this.JavaScriptOpenWindowsAllowed = global::KiteDotNet.Configuration.Setting.Instance.JavaScriptOpenWindowsAllowed;
-            this.JavaScriptCloseWindowsAllowed = global::KiteDotNet.Configuration.Setting.Instance.JavaScriptCloseWindowsAllowed;
+            this.StandardFontFamily = Setting.Instance.StandardFontFamily;
+            this.SerifFontFamily = Setting.Instance.SerifFontFamily;
+            this.SansSerifFontFamily = Setting.Instance.SansSerifFontFamily;
+            this.MonospaceFontFamily = Setting.Instance.MonospaceFontFamily;
+            this.DefaultFontSize = Setting.Instance.DefaultFontSize;
+            this.MinimumFontSize = Setting.Instance.MinimumFontSize;
+            this.JavaScriptAccessClipboardAllowed = Setting.Instance.JavaScriptAccessClipboardAllowed;
+            this.JavaScriptOpenWindowsAllowed = Setting.Instance.JavaScriptOpenWindowsAllowed;
+            this.JavaScriptCloseWindowsAllowed = Setting.Instance.JavaScriptCloseWindowsAllowed;
         }
 
         /// <summary>
@@ -40,20 +40,20 @@ namespace KiteDotNet
         private void Apply()
         {
             // 入力された値を設定へ
-            global::KiteDotNet.Configuration.Setting.Instance.HomePage = this.textBox_HomePage.Text;
-            global::KiteDotNet.Configuration.Setting.Instance.MoveToNewTab = this.checkBox_MoveToNewTab.Checked;
-            global::KiteDotNet.Configuration.Setting.Instance.EnabledJavaScript = this.checkBox_EnabledJavaScript.Checked;
-            global::KiteDotNet.Configuration.Setting.Instance.EnabledImageLoad = this.checkBox_EnabledImageLoad.Checked;
-            global::KiteDotNet.Configuration.Setting.Instance.DefaultEncoding = this.comboBox_DefaultEncoding.Text;
-            global::KiteDotNet.Configuration.Setting.Instance.StandardFontFamily = this.StandardFontFamily;
-            global::KiteDotNet.Configuration.Setting.Instance.SerifFontFamily = this.SerifFontFamily;
-            global::KiteDotNet.Configuration.Setting.Instance.SansSerifFontFamily = this.SansSerifFontFamily;
-            global::KiteDotNet.Configuration.Setting.Instance.MonospaceFontFamily = this.MonospaceFontFamily;
-            global::KiteDotNet.Configuration.Setting.Instance.DefaultFontSize = this.DefaultFontSize;
-            global::KiteDotNet.Configuration.Setting.Instance.MinimumFontSize = this.MinimumFontSize;
-            global::KiteDotNet.Configuration.Setting.Instance.JavaScriptAccessClipboardAllowed = this.JavaScriptAccessClipboardAllowed;
-            global::KiteDotNet.Configuration.Setting.Instance.JavaScriptOpenWindowsAllowed = this.JavaScriptOpenWindowsAllowed;
-            global::KiteDotNet.Configuration.Setting.Instance.JavaScriptCloseWindowsAllowed = this.JavaScriptCloseWindowsAllowed;
+            Setting.Instance.HomePage = this.textBox_HomePage.Text;
+            Setting.Instance.MoveToNewTab = this.checkBox_MoveToNewTab.Checked;
+            Setting.Instance.EnabledJavaScript = this.checkBox_EnabledJavaScript.Checked;
+            Setting.Instance.EnabledImageLoad = this.checkBox_EnabledImageLoad.Checked;
+            Setting.Instance.DefaultEncoding = this.comboBox_DefaultEncoding.Text;
+            Setting.Instance.StandardFontFamily = this.StandardFontFamily;
+            Setting.Instance.SerifFontFamily = this.SerifFontFamily;
+            Setting.Instance.SansSerifFontFamily = this.SansSerifFontFamily;
+            Setting.Instance.MonospaceFontFamily = this.MonospaceFontFamily;
+            Setting.Instance.DefaultFontSize = this.DefaultFontSize;
+            Setting.Instance.MinimumFontSize = this.MinimumFontSize;
+            Setting.Instance.JavaScriptAccessClipboardAllowed = this.JavaScriptAccessClipboardAllowed;
+            Setting.Instance.JavaScriptOpenWindowsAllowed = this.JavaScriptOpenWindowsAllowed;
+            Setting.Instance.JavaScriptCloseWindowsAllowed = this.JavaScriptCloseWindowsAllowed;
         }
 
         /// <summary>
