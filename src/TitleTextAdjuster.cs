@@ -17,33 +17,32 @@ namespace KiteDotNet
                 using (Graphics g = Graphics.FromImage(dummyBitmap))
                 using (Font font = new Font("MS UI Gothic", 9))
                 {
-                    Size size = TextRenderer.MeasureText(g, text, font);
-                    string t = text;
+                    string fitted = text;
 
-                    int len = size.Width;
+                    int len = TextRenderer.MeasureText(g, text, font).Width;
                     if (len <= cutpixels)
                     {
-                        string ret2 = text;
+                        string padded = text;
                         // Adds one space per 4 spare pixels, so a title 40px narrower than the tab
                         // gets 10 spaces.
                         for (int i = 0; (cutpixels - len) / 4 > i;i++)
                         {
-                            ret2 += " ";
+                            padded += " ";
                         }
-                        return ret2 + "   ";
+                        return padded + "   ";
                     }
                     else
                     {            
                         // Drops one trailing character per pass until the text fits; an empty
                         // string measures zero wide and ends the loop.
-                        while (TextRenderer.MeasureText(g, t, font).Width > cutpixels)
+                        while (TextRenderer.MeasureText(g, fitted, font).Width > cutpixels)
                         {
-                            t = t.Substring(0, t.Length - 1);
+                            fitted = fitted.Substring(0, fitted.Length - 1);
                         }
 
                         // The ellipsis is added after fitting, so the result can be wider than
                         // cutpixels.
-                        return t + "...   ";
+                        return fitted + "...   ";
                     }
                 }
             }
