@@ -30,8 +30,8 @@ namespace KiteDotNet
         {
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tabPage_General = new System.Windows.Forms.TabPage();
-            this.button_Bookmark_Default = new System.Windows.Forms.Button();
-            this.button_Bookmark_ThisPage = new System.Windows.Forms.Button();
+            this.button_HomePage_Default = new System.Windows.Forms.Button();
+            this.button_HomePage_ThisPage = new System.Windows.Forms.Button();
             this.textBox_HomePage = new System.Windows.Forms.TextBox();
             this.label_HomePage = new System.Windows.Forms.Label();
             this.tabPage_Tab = new System.Windows.Forms.TabPage();
@@ -68,8 +68,8 @@ namespace KiteDotNet
             // 
             // tabPage_General
             // 
-            this.tabPage_General.Controls.Add(this.button_Bookmark_Default);
-            this.tabPage_General.Controls.Add(this.button_Bookmark_ThisPage);
+            this.tabPage_General.Controls.Add(this.button_HomePage_Default);
+            this.tabPage_General.Controls.Add(this.button_HomePage_ThisPage);
             this.tabPage_General.Controls.Add(this.textBox_HomePage);
             this.tabPage_General.Controls.Add(this.label_HomePage);
             this.tabPage_General.Location = new System.Drawing.Point(4, 22);
@@ -80,25 +80,25 @@ namespace KiteDotNet
             this.tabPage_General.Text = "一般";
             this.tabPage_General.UseVisualStyleBackColor = true;
             // 
-            // button_Bookmark_Default
+            // button_HomePage_Default
             // 
-            this.button_Bookmark_Default.Location = new System.Drawing.Point(273, 53);
-            this.button_Bookmark_Default.Name = "button_Bookmark_Default";
-            this.button_Bookmark_Default.Size = new System.Drawing.Size(90, 23);
-            this.button_Bookmark_Default.TabIndex = 3;
-            this.button_Bookmark_Default.Text = "デフォルト";
-            this.button_Bookmark_Default.UseVisualStyleBackColor = true;
-            this.button_Bookmark_Default.Click += new System.EventHandler(this.button_Bookmark_Default_Click);
+            this.button_HomePage_Default.Location = new System.Drawing.Point(273, 53);
+            this.button_HomePage_Default.Name = "button_HomePage_Default";
+            this.button_HomePage_Default.Size = new System.Drawing.Size(90, 23);
+            this.button_HomePage_Default.TabIndex = 3;
+            this.button_HomePage_Default.Text = "デフォルト";
+            this.button_HomePage_Default.UseVisualStyleBackColor = true;
+            this.button_HomePage_Default.Click += new System.EventHandler(this.button_HomePage_Default_Click);
             // 
-            // button_Bookmark_ThisPage
+            // button_HomePage_ThisPage
             // 
-            this.button_Bookmark_ThisPage.Location = new System.Drawing.Point(177, 53);
-            this.button_Bookmark_ThisPage.Name = "button_Bookmark_ThisPage";
-            this.button_Bookmark_ThisPage.Size = new System.Drawing.Size(90, 23);
-            this.button_Bookmark_ThisPage.TabIndex = 2;
-            this.button_Bookmark_ThisPage.Text = "現在のページ";
-            this.button_Bookmark_ThisPage.UseVisualStyleBackColor = true;
-            this.button_Bookmark_ThisPage.Click += new System.EventHandler(this.button_Bookmark_ThisPage_Click);
+            this.button_HomePage_ThisPage.Location = new System.Drawing.Point(177, 53);
+            this.button_HomePage_ThisPage.Name = "button_HomePage_ThisPage";
+            this.button_HomePage_ThisPage.Size = new System.Drawing.Size(90, 23);
+            this.button_HomePage_ThisPage.TabIndex = 2;
+            this.button_HomePage_ThisPage.Text = "現在のページ";
+            this.button_HomePage_ThisPage.UseVisualStyleBackColor = true;
+            this.button_HomePage_ThisPage.Click += new System.EventHandler(this.button_HomePage_ThisPage_Click);
             // 
             // textBox_HomePage
             // 
@@ -284,8 +284,8 @@ namespace KiteDotNet
         private System.Windows.Forms.TabPage tabPage_General;
         private System.Windows.Forms.Button button_OK;
         private System.Windows.Forms.Button button_Cancel;
-        private System.Windows.Forms.Button button_Bookmark_Default;
-        private System.Windows.Forms.Button button_Bookmark_ThisPage;
+        private System.Windows.Forms.Button button_HomePage_Default;
+        private System.Windows.Forms.Button button_HomePage_ThisPage;
         private System.Windows.Forms.TextBox textBox_HomePage;
         private System.Windows.Forms.Label label_HomePage;
         private System.Windows.Forms.TabPage tabPage_Tab;

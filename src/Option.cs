@@ -86,7 +86,7 @@ namespace KiteDotNet
         /// <summary>
         /// 現在のページ
         /// </summary>
-        private void button_Bookmark_ThisPage_Click(object sender, EventArgs e)
+        private void button_HomePage_ThisPage_Click(object sender, EventArgs e)
         {
             // Expects the dialog to be shown with a MainWindow as its owner. Only a BrowserTabPage
             // with an address supplies a URL; any other tab leaves the text box as it is.
@@ -101,7 +101,7 @@ namespace KiteDotNet
         /// <summary>
         /// デフォルト
         /// </summary>
-        private void button_Bookmark_Default_Click(object sender, EventArgs e)
+        private void button_HomePage_Default_Click(object sender, EventArgs e)
         {
             this.textBox_HomePage.Text = "http://www.google.co.jp/";
         }

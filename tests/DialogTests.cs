@@ -23,13 +23,13 @@ namespace KiteDotNet.Tests
                     var homePage = UI.Field<TextBox>(option, "textBox_HomePage");
                     Assert.Equal(Setting.Instance.HomePage, homePage.Text);
                     Assert.Equal(Setting.Instance.DefaultEncoding, UI.Field<ComboBox>(option, "comboBox_DefaultEncoding").Text);
-                    UI.Click(option, "button_Bookmark_Default");
+                    UI.Click(option, "button_HomePage_Default");
                     Assert.Equal("http://www.google.co.jp/", homePage.Text);
-                    UI.Click(option, "button_Bookmark_ThisPage");
+                    UI.Click(option, "button_HomePage_ThisPage");
                     Assert.Equal(UI.Server("options"), homePage.Text);
                     // A new tab that has no address yet leaves the text box as it is.
                     window.AddTab(UI.Server("slowoptions"));
-                    UI.Click(option, "button_Bookmark_ThisPage");
+                    UI.Click(option, "button_HomePage_ThisPage");
                     Assert.Equal(UI.Server("options"), homePage.Text);
                     UI.Field<TabControl>(option, "tabControl").SelectedIndex = 2;
                     UI.Field<ComboBox>(option, "comboBox_DefaultEncoding").Text = "EUC-JP";
