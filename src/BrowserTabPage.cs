@@ -156,9 +156,8 @@ namespace KiteDotNet
         {
             // CefWebBrowser exposes no public accessor for its underlying CefBrowser, so this
             // reads the non-public instance field named "browser" by reflection. If that field is
-            // renamed or retyped, this returns null or the cast below throws.
-            Object m = typeof(CefWebBrowser).InvokeMember("browser", BindingFlags.GetField | BindingFlags.NonPublic | BindingFlags.Instance, null, this.browser, null);
-            return (CefBrowser)m;
+            // renamed or retyped, this returns null or the cast throws.
+            return (CefBrowser)typeof(CefWebBrowser).InvokeMember("browser", BindingFlags.GetField | BindingFlags.NonPublic | BindingFlags.Instance, null, this.browser, null);
         }
 
         /// <summary>

@@ -365,7 +365,7 @@ namespace KiteDotNet
 
 			// 右から数えて二つを見る
 			if (this.tabControl.SelectedIndex == this.tabControl.TabCount - 2
-				&& ((BrowserTabPage)(this.tabControl.TabPages[this.tabControl.TabPages.Count - 2])).IsNewTab)
+				&& ((BrowserTabPage)this.tabControl.TabPages[this.tabControl.TabPages.Count - 2]).IsNewTab)
 			{
 
 			}

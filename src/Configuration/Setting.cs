@@ -50,9 +50,8 @@ namespace KiteDotNet.Configuration
             get
             {
                 // The file is read on first access only; later calls reuse the cached object.
-                Setting s = instance ?? Load();
-                instance = s;
-                return s;
+                instance = instance ?? Load();
+                return instance;
             }
         }
 

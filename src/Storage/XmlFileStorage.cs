@@ -26,9 +26,8 @@ namespace KiteDotNet.Storage
         {
             get
             {
-                T s = instance ?? Load();
-                instance = s;
-                return s;
+                instance = instance ?? Load();
+                return instance;
             }
         }
 
