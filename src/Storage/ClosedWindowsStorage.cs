@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 namespace KiteDotNet.Storage
 {
     /// <summary>
-    /// 履歴
+    /// 最近閉じたウインドウ
     /// </summary>
     public class ClosedWindowsStorage : ObservableCollection<HistoryItem>
     {
